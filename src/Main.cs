@@ -860,12 +860,12 @@ namespace GarriTec
                 double dx = targetPos.X - ctrl.Left;
                 double dy = targetPos.Y - ctrl.Top;
 
-                // Ceiling makes every step at least one pixel in positive directions; e.g. dx =
-                // 100 moves by 10, then 9 (90 / 10), and so on.
+                // Rounding away from zero makes every step at least one pixel in either
+                // direction; e.g. dx = 100 moves by 10, then 9 (90 / 10), and so on.
                 if (Math.Abs(dx) > 0.5 || Math.Abs(dy) > 0.5)
                 {
-                    ctrl.Left += (int)Math.Ceiling(dx / easingFactor);
-                    ctrl.Top += (int)Math.Ceiling(dy / easingFactor);
+                    ctrl.Left += Math.Sign(dx) * (int)Math.Ceiling(Math.Abs(dx) / easingFactor);
+                    ctrl.Top += Math.Sign(dy) * (int)Math.Ceiling(Math.Abs(dy) / easingFactor);
                     isFinished = false;
                 }
                 else
