@@ -413,8 +413,8 @@ namespace GarriTec
             string itemText = DlcTypeComboBox.GetItemText(item);
             e.DrawBackground();
             Brush brush = (DlcTypeComboBox.ForeColor == Color.Gray && DlcTypeComboBox.SelectedIndex == 0) ? Brushes.Gray : Brushes.White;
-            StringFormat format = new StringFormat { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center };
-            e.Graphics.DrawString(itemText, e.Font, brush, e.Bounds, format);
+            using (StringFormat format = new StringFormat { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center })
+                e.Graphics.DrawString(itemText, e.Font, brush, e.Bounds, format);
             e.DrawFocusRectangle();
         }
 
@@ -739,57 +739,58 @@ namespace GarriTec
                 statusLabel.Visible = true;
                 return;
             }
-            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog
+            using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog
             {
                 Description = texts["folderBrowserDescription"]
-            };
-
-            // Built before the folder dialog, so cancelling it still sets this field; e.g.
-            // "my_map" gives "<Item>dlcpacks:/my_map/</Item>".
-            dlcListItem = "<Item>dlcpacks:/" + dlcName + "/</Item>";
-
-            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+            })
             {
-                string savePath = Path.Combine(folderBrowserDialog.SelectedPath, dlcName);
-                // Refuses to write into an existing folder of the same name, so an earlier pack is
-                // never mixed into.
-                if (Directory.Exists(savePath))
+                if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
                 {
-                    statusLabel.ForeColor = Color.Red;
-                    _currentStatusKey = "errorDlcExists";
+                    string savePath = Path.Combine(folderBrowserDialog.SelectedPath, dlcName);
+                    // Refuses to write into an existing folder of the same name, so an earlier pack is
+                    // never mixed into.
+                    if (Directory.Exists(savePath))
+                    {
+                        statusLabel.ForeColor = Color.Red;
+                        _currentStatusKey = "errorDlcExists";
+                        statusLabel.Text = texts[_currentStatusKey];
+                        statusLabel.Visible = true;
+                        return;
+                    }
+
+                    // Each flag is true when a file with that exact name, ignoring case, is among the
+                    // picked meta files; a file with any other name sets no flag.
+                    VehicleMetaOptions vehicleOptions = new VehicleMetaOptions
+                    {
+                        RequiresVehicles = _selectedMetaFiles.Any(f => Path.GetFileName(f).Equals("vehicles.meta", StringComparison.OrdinalIgnoreCase)),
+                        RequiresCarcols = _selectedMetaFiles.Any(f => Path.GetFileName(f).Equals("carcols.meta", StringComparison.OrdinalIgnoreCase)),
+                        RequiresCarvariations = _selectedMetaFiles.Any(f => Path.GetFileName(f).Equals("carvariations.meta", StringComparison.OrdinalIgnoreCase)),
+                        RequiresDlctext = _selectedMetaFiles.Any(f => Path.GetFileName(f).Equals("dlctext.meta", StringComparison.OrdinalIgnoreCase)),
+                        RequiresHandling = _selectedMetaFiles.Any(f => Path.GetFileName(f).Equals("handling.meta", StringComparison.OrdinalIgnoreCase)),
+                        RequiresVehicleLayouts = _selectedMetaFiles.Any(f => Path.GetFileName(f).Equals("vehiclelayouts.meta", StringComparison.OrdinalIgnoreCase)),
+                        RequiresModsRpf = _selectedModFiles.Any()
+                    };
+
+                    // Files are read while the lists still hold them; ResetFileSelection below empties
+                    // them afterwards.
+                    CreateDlcPack(savePath, vehicleOptions, _selectedMetaFiles, _selectedVehicleFiles, _selectedModFiles, _selectedMapFiles);
+
+                    // Set only once the pack is written, so a cancelled dialog or an existing folder
+                    // leaves the placeholder relocalisable; e.g. "my_map" gives
+                    // "<Item>dlcpacks:/my_map/</Item>".
+                    dlcListItem = "<Item>dlcpacks:/" + dlcName + "/</Item>";
+
+                    copyButton.Text = "📋";
+                    copyButton.ForeColor = Color.White;
+                    DlcListItemTextBox.Text = dlcListItem;
+                    DlcListItemTextBox.ForeColor = Color.White;
+                    copyButton.Visible = true;
+                    statusLabel.ForeColor = Color.LimeGreen;
+                    _currentStatusKey = "dlcSuccessMessage";
                     statusLabel.Text = texts[_currentStatusKey];
                     statusLabel.Visible = true;
-                    return;
+                    ResetFileSelection();
                 }
-
-                // Each flag is true when a file with that exact name, ignoring case, is among the
-                // picked meta files; a file with any other name sets no flag.
-                VehicleMetaOptions vehicleOptions = new VehicleMetaOptions
-                {
-                    RequiresVehicles = _selectedMetaFiles.Any(f => Path.GetFileName(f).Equals("vehicles.meta", StringComparison.OrdinalIgnoreCase)),
-                    RequiresCarcols = _selectedMetaFiles.Any(f => Path.GetFileName(f).Equals("carcols.meta", StringComparison.OrdinalIgnoreCase)),
-                    RequiresCarvariations = _selectedMetaFiles.Any(f => Path.GetFileName(f).Equals("carvariations.meta", StringComparison.OrdinalIgnoreCase)),
-                    RequiresDlctext = _selectedMetaFiles.Any(f => Path.GetFileName(f).Equals("dlctext.meta", StringComparison.OrdinalIgnoreCase)),
-                    RequiresHandling = _selectedMetaFiles.Any(f => Path.GetFileName(f).Equals("handling.meta", StringComparison.OrdinalIgnoreCase)),
-                    RequiresVehicleLayouts = _selectedMetaFiles.Any(f => Path.GetFileName(f).Equals("vehiclelayouts.meta", StringComparison.OrdinalIgnoreCase)),
-                    RequiresModsRpf = _selectedModFiles.Any()
-                };
-
-                // Files are read while the lists still hold them; ResetFileSelection below empties
-                // them afterwards.
-                CreateDlcPack(savePath, vehicleOptions, _selectedMetaFiles, _selectedVehicleFiles, _selectedModFiles, _selectedMapFiles);
-
-
-                copyButton.Text = "📋";
-                copyButton.ForeColor = Color.White;
-                DlcListItemTextBox.Text = dlcListItem;
-                DlcListItemTextBox.ForeColor = Color.White;
-                copyButton.Visible = true;
-                statusLabel.ForeColor = Color.LimeGreen;
-                _currentStatusKey = "dlcSuccessMessage";
-                statusLabel.Text = texts[_currentStatusKey];
-                statusLabel.Visible = true;
-                ResetFileSelection();
             }
             this.ActiveControl = titleLabel;
         }
