@@ -89,7 +89,7 @@ namespace GarriTec
             DlcTypeComboBox.DrawItem += DlcTypeComboBox_DrawItem;
             DlcNameLabel.Click += DlcNameLabel_Click;
             TypeLabel.Click += TypeLabel_Click;
-            label1.Click += label1_Click;
+            dlclistLabel.Click += dlclistLabel_Click;
 
             // The form has no border or title bar, so the top panel and title label serve as drag
             // handles for moving the window.
@@ -430,7 +430,7 @@ namespace GarriTec
 
             DlcNameLabel.Text = texts["DlcNameLabel"];
             TypeLabel.Text = texts["TypeLabel"];
-            label1.Text = texts["dlclistLabel"];
+            dlclistLabel.Text = texts["dlclistLabel"];
             CreateDlcPackButton.Text = texts["CreateDlcPackButton"];
 
             detailsGroupBox.Text = texts["detailsGroupBoxTitle"];
@@ -904,7 +904,7 @@ namespace GarriTec
             DlcTypeComboBox.DroppedDown = true;
         }
 
-        private void label1_Click(object sender, EventArgs e)
+        private void dlclistLabel_Click(object sender, EventArgs e)
         {
             DlcListItemTextBox.Focus();
         }

@@ -12,7 +12,7 @@ namespace GarriTec
         private System.Windows.Forms.TextBox DlcNameTextBox;
         private System.Windows.Forms.Label DlcNameLabel;
         private System.Windows.Forms.Label TypeLabel;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label dlclistLabel;
         private System.Windows.Forms.TextBox DlcListItemTextBox;
         private System.Windows.Forms.Button georgianLangButton;
         private System.Windows.Forms.Button englishLangButton;
@@ -71,7 +71,7 @@ namespace GarriTec
             this.DlcNameTextBox = new System.Windows.Forms.TextBox();
             this.DlcNameLabel = new System.Windows.Forms.Label();
             this.TypeLabel = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.dlclistLabel = new System.Windows.Forms.Label();
             this.DlcListItemTextBox = new System.Windows.Forms.TextBox();
             this.georgianLangButton = new System.Windows.Forms.Button();
             this.englishLangButton = new System.Windows.Forms.Button();
@@ -172,16 +172,16 @@ namespace GarriTec
             this.TypeLabel.TabIndex = 4;
             this.TypeLabel.Text = "ტიპი:";
             // 
-            // label1
+            // dlclistLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.BackColor = System.Drawing.Color.Transparent;
-            this.label1.Font = new System.Drawing.Font("Segoe UI Semibold", 14.25F, System.Drawing.FontStyle.Bold);
-            this.label1.Location = new System.Drawing.Point(35, 64);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(102, 25);
-            this.label1.TabIndex = 6;
-            this.label1.Text = "dlclist.xml:";
+            this.dlclistLabel.AutoSize = true;
+            this.dlclistLabel.BackColor = System.Drawing.Color.Transparent;
+            this.dlclistLabel.Font = new System.Drawing.Font("Segoe UI Semibold", 14.25F, System.Drawing.FontStyle.Bold);
+            this.dlclistLabel.Location = new System.Drawing.Point(35, 64);
+            this.dlclistLabel.Name = "dlclistLabel";
+            this.dlclistLabel.Size = new System.Drawing.Size(102, 25);
+            this.dlclistLabel.TabIndex = 6;
+            this.dlclistLabel.Text = "dlclist.xml:";
 
             // DlcListItemTextBox
             this.DlcListItemTextBox.BackColor = System.Drawing.Color.FromArgb(63, 63, 70);
@@ -490,7 +490,7 @@ namespace GarriTec
             // 
             // resultGroupBox
             // 
-            this.resultGroupBox.Controls.Add(this.label1);
+            this.resultGroupBox.Controls.Add(this.dlclistLabel);
             this.resultGroupBox.Controls.Add(this.DlcListItemTextBox);
             this.resultGroupBox.Controls.Add(this.copyButton);
             this.resultGroupBox.Font = new System.Drawing.Font("Segoe UI", 14.25F, System.Drawing.FontStyle.Bold);
