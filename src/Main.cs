@@ -127,12 +127,12 @@ namespace GarriTec
             int cardsTotalHeight = detailsGroupBox.Height + gap + generateGroupBox.Height + gap + resultGroupBox.Height;
             // With a client height of 800 and top panel of 70, the spare space is (800 - 70 - 639)
             // / 2 = 45, so the stack starts at y = 115.
-            int paddingBottom = (this.ClientSize.Height - topPanel.Height - cardsTotalHeight) / 2;
+            int verticalPadding = (this.ClientSize.Height - topPanel.Height - cardsTotalHeight) / 2;
             
-            int startY = topPanel.Height + paddingBottom;
-            // Keeps at least 20 px under the top panel when the cards are taller than the free
-            // space, since paddingBottom goes negative then.
-            if (startY < topPanel.Height + 20) startY = topPanel.Height + 20;
+            int startY = topPanel.Height + verticalPadding;
+            // Keeps at least one gap under the top panel when the cards are taller than the free
+            // space, since verticalPadding goes negative then.
+            if (startY < topPanel.Height + gap) startY = topPanel.Height + gap;
 
             targetTopPanelPos = new Point(0, 0);
             targetDetailsPos = new Point(leftX, startY);
