@@ -477,7 +477,7 @@ namespace GarriTec
             this.generateGroupBox.TabIndex = 17;
             this.generateGroupBox.TabStop = false;
             this.generateGroupBox.Text = "✅ ნაბიჯი 2: გენერაცია";
-            this.statusLabel.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right)));
+            this.statusLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.statusLabel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
             this.statusLabel.ForeColor = System.Drawing.Color.LimeGreen;
             this.statusLabel.Location = new System.Drawing.Point(40, 142);
@@ -519,7 +519,7 @@ namespace GarriTec
             // 
             // minimizeButton
             // 
-            this.minimizeButton.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            this.minimizeButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.minimizeButton.FlatAppearance.BorderSize = 0;
             this.minimizeButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(63, 63, 70);
             this.minimizeButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(63, 63, 70);
@@ -539,7 +539,7 @@ namespace GarriTec
             // 
             // closeButton
             // 
-            this.closeButton.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            this.closeButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.closeButton.FlatAppearance.BorderSize = 0;
             this.closeButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(63, 63, 70);
             this.closeButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(63, 63, 70);
